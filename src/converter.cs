@@ -139,7 +139,7 @@ namespace RotationConveter
                 Matrix Rota2 = new Matrix();
                 Matrix Rota3 = new Matrix();
                 Matrix mat = new Matrix();
-                double hmaxazimuth, hmaxdip, hminazimuth, hmindip;
+                double hminazimuth, hmindip, vertazimuth, vertdip;
 
                 // These use the same angle mappings as IsatisConvert: 90 - ang1 about Z, -ang2
                 // about Y, and ang3 about X. The matrices take radians as float, so some precision
@@ -155,41 +155,41 @@ namespace RotationConveter
                 // The azimuth is measured from north, so the Atan2 angle measured from the x axis
                 // is subtracted from 90, then wrapped into (-180, 180]. For example, Atan2 giving
                 // 135 yields -45.
-                hmaxazimuth = (90.0 - rad2deg(Math.Atan2(mat.M22, mat.M21)));
-                if (hmaxazimuth > 180)
-                    hmaxazimuth -= 360;
-                else if (hmaxazimuth < -180)
-                    hmaxazimuth += 360;
-
-                // Asin returns a value in [-90, 90], and its argument must lie in [-1, 1] or the
-                // result is NaN.
-                hmaxdip = rad2deg(Math.Asin(mat.M23));
-                if (hmaxdip > 180)
-                    hmaxdip -= 360;
-                else if (hmaxdip < -180)
-                    hmaxdip += 360;
-
-                hminazimuth = (90.0 - rad2deg(Math.Atan2(mat.M32, mat.M31)));
+                hminazimuth = (90.0 - rad2deg(Math.Atan2(mat.M22, mat.M21)));
                 if (hminazimuth > 180)
                     hminazimuth -= 360;
                 else if (hminazimuth < -180)
                     hminazimuth += 360;
 
-
-                hmindip = rad2deg(Math.Asin(mat.M33));
+                // Asin returns a value in [-90, 90], and its argument must lie in [-1, 1] or the
+                // result is NaN.
+                hmindip = rad2deg(Math.Asin(mat.M23));
                 if (hmindip > 180)
                     hmindip -= 360;
                 else if (hmindip < -180)
                     hmindip += 360;
 
+                vertazimuth = (90.0 - rad2deg(Math.Atan2(mat.M32, mat.M31)));
+                if (vertazimuth > 180)
+                    vertazimuth -= 360;
+                else if (vertazimuth < -180)
+                    vertazimuth += 360;
+
+
+                vertdip = rad2deg(Math.Asin(mat.M33));
+                if (vertdip > 180)
+                    vertdip -= 360;
+                else if (vertdip < -180)
+                    vertdip += 360;
+
                 // This exact-equality test only fires when the rounded float arithmetic lands
                 // precisely on 90. A vertical axis has no defined azimuth, so it is reported as 0.
-                if (hminazimuth == 90.0 && hmindip == 90.0)
-                    hminazimuth = 0.0;
+                if (vertazimuth == 90.0 && vertdip == 90.0)
+                    vertazimuth = 0.0;
                 #endregion conversion
 
-                return new Azmdip(Math.Round(angle1, 2), Math.Round(angle2, 2), Math.Round(hmaxazimuth, 2),
-                                    Math.Round(hmaxdip, 2), Math.Round(hminazimuth, 2), Math.Round(hmindip, 2));
+                return new Azmdip(Math.Round(angle1, 2), Math.Round(angle2, 2), Math.Round(hminazimuth, 2),
+                                    Math.Round(hmindip, 2), Math.Round(vertazimuth, 2), Math.Round(vertdip, 2));
             }
 
 
