@@ -122,9 +122,7 @@ namespace RotationConveter
                     newang1 += 360;
                 // The second angle changes sign between the two conventions, and the third is
                 // carried across unchanged.
-                double newang2 = -ang2;
-                double newang3 = ang3;
-                return new IsatisMathematical(newang1, newang2, newang3);
+                return new IsatisMathematical(newang1, -ang2, ang3);
             }
 
 
@@ -132,25 +130,18 @@ namespace RotationConveter
             {
                 #region conversion
 
-                double angle1 = ang1;
-                double angle2 = ang2;
-
-                Matrix Rota1 = new Matrix();
-                Matrix Rota2 = new Matrix();
-                Matrix Rota3 = new Matrix();
-                Matrix mat = new Matrix();
                 double hminazimuth, hmindip, vertazimuth, vertdip;
 
                 // These use the same angle mappings as IsatisConvert: 90 - ang1 about Z, -ang2
                 // about Y, and ang3 about X. The matrices take radians as float, so some precision
                 // is lost.
-                Rota1 = Matrix.RotationZ((float)deg2rad(90.0 - ang1));
-                Rota2 = Matrix.RotationY((float)deg2rad(-ang2));
-                Rota3 = Matrix.RotationX((float)deg2rad(ang3));
+                Matrix Rota1 = Matrix.RotationZ((float)deg2rad(90.0 - ang1));
+                Matrix Rota2 = Matrix.RotationY((float)deg2rad(-ang2));
+                Matrix Rota3 = Matrix.RotationX((float)deg2rad(ang3));
 
                 // Managed DirectX multiplies row vectors, so Multiply(A, B) applies A first. The
                 // composite therefore applies the X rotation, then Y, then Z.
-                mat = Matrix.Multiply(Matrix.Multiply(Rota3, Rota2), Rota1);
+                Matrix mat = Matrix.Multiply(Matrix.Multiply(Rota3, Rota2), Rota1);
 
                 // The azimuth is measured from north, so the Atan2 angle measured from the x axis
                 // is subtracted from 90, then wrapped into (-180, 180]. For example, Atan2 giving
@@ -188,7 +179,7 @@ namespace RotationConveter
                     vertazimuth = 0.0;
                 #endregion conversion
 
-                return new Azmdip(Math.Round(angle1, 2), Math.Round(angle2, 2), Math.Round(hminazimuth, 2),
+                return new Azmdip(Math.Round(ang1, 2), Math.Round(ang2, 2), Math.Round(hminazimuth, 2),
                                     Math.Round(hmindip, 2), Math.Round(vertazimuth, 2), Math.Round(vertdip, 2));
             }
 
@@ -254,9 +245,7 @@ namespace RotationConveter
                 if (tempAboutX > 180) newAboutX = tempAboutX - 360;
                 else if (tempAboutX < -180) newAboutX = tempAboutX + 360;
                 else newAboutX = tempAboutX;
-                double newAboutY = -aboutY;
-                double newAboutZ = aboutZ;
-                return new Gslib(newAboutX, newAboutY, newAboutZ);
+                return new Gslib(newAboutX, -aboutY, aboutZ);
             }
         }
 
