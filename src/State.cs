@@ -109,28 +109,28 @@ namespace RotationConveter {
             {
                 get
                 {
-                    return x / maxEllipsiod();
+                    return x / maxEllipsoid();
                 }
             }
             public static double yscaled
             {
                 get
                 {
-                    return y / maxEllipsiod();
+                    return y / maxEllipsoid();
                 }
             }
             public static double zscaled
             {
                 get
                 {
-                    return z / maxEllipsiod();
+                    return z / maxEllipsoid();
                 }
             }
             /// <summary>
             /// While the ordering holds this always equals x, so a zero x would make every scaled
             /// value divide by zero.
             /// </summary>
-            public static double maxEllipsiod()
+            public static double maxEllipsoid()
             {
                 return Math.Max(Math.Max(x, y), z);
             }
