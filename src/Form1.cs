@@ -118,8 +118,8 @@ namespace RotationConveter
         }
 
         /// <summary>
-        /// Draws the unit sphere scaled to the axes, then turned as Converter.Gslib.AzmdipConvert
-        /// turns them, so that its x axis points along GSLIB ang1 and ang2.
+        /// Draws the unit sphere scaled to the axes, then turned by Converter.Gslib.Rotation, so
+        /// that its x axis points along GSLIB ang1 and ang2.
         /// </summary>
         public void Render()
         {
@@ -127,11 +127,7 @@ namespace RotationConveter
             device.BeginScene();
             device.Transform.Projection = Matrix.PerspectiveFovLH((float)Math.PI / 4, (float)State.Screen.width / State.Screen.height, 0.1f, 100f);
             device.Transform.View = Matrix.LookAtLH(State.Camera.getCamPos(), new Vector3(0, 0, 0), new Vector3(0, 0, 1));
-            Matrix rotation = Matrix.Multiply(Matrix.Multiply(
-                Matrix.RotationX((float)(converter.gslib.ang3 * Math.PI / 180)),
-                Matrix.RotationY((float)(-converter.gslib.ang2 * Math.PI / 180))),
-                Matrix.RotationZ((float)((90 - converter.gslib.ang1) * Math.PI / 180)));
-            device.Transform.World = Matrix.Multiply(Matrix.Scaling((float)State.Ellipses.xscaled, (float)State.Ellipses.yscaled, (float)State.Ellipses.zscaled), rotation);
+            device.Transform.World = Matrix.Multiply(Matrix.Scaling((float)State.Ellipses.xscaled, (float)State.Ellipses.yscaled, (float)State.Ellipses.zscaled), converter.gslib.Rotation());
             ellipsoid.DrawSubset(0);
             device.EndScene();
             device.Present();

@@ -126,12 +126,12 @@ namespace RotationConveter
             }
 
 
-            public Azmdip AzmdipConvert()
+            /// <summary>
+            /// Turns the x, y and z axes into the hmax, hmin and vert axes: row 1 of the result is
+            /// hmax, row 2 hmin and row 3 vert.
+            /// </summary>
+            public Matrix Rotation()
             {
-                #region conversion
-
-                double hminazimuth, hmindip, vertazimuth, vertdip;
-
                 // These use the same angle mappings as IsatisConvert: 90 - ang1 about Z, -ang2
                 // about Y, and ang3 about X. The matrices take radians as float, so some precision
                 // is lost.
@@ -141,7 +141,15 @@ namespace RotationConveter
 
                 // Managed DirectX multiplies row vectors, so Multiply(A, B) applies A first. The
                 // composite therefore applies the X rotation, then Y, then Z.
-                Matrix mat = Matrix.Multiply(Matrix.Multiply(Rota3, Rota2), Rota1);
+                return Matrix.Multiply(Matrix.Multiply(Rota3, Rota2), Rota1);
+            }
+
+            public Azmdip AzmdipConvert()
+            {
+                #region conversion
+
+                double hminazimuth, hmindip, vertazimuth, vertdip;
+                Matrix mat = Rotation();
 
                 // The azimuth is measured from north, so the Atan2 angle measured from the x axis
                 // is subtracted from 90, then wrapped into (-180, 180]. For example, Atan2 giving
